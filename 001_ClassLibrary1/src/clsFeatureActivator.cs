@@ -1,7 +1,6 @@
 using System.Security.Permissions;
 using Microsoft.SharePoint;
 using Microsoft.SharePoint.Navigation;
-using Microsoft.SharePoint.Security;
 using System.Web;
 using System.Security;
 

@@ -1,11 +1,7 @@
 using System.Security.Permissions;
 using Microsoft.SharePoint;
-using Microsoft.SharePoint.Administration;
-using Microsoft.SharePoint.Security;
 using Microsoft.SharePoint.WebControls;
 using System.Web.UI.WebControls;
-using Microsoft.SharePoint.Utilities;
-using Microsoft.SharePoint.Workflow;
 using System.Web;
 
 
