@@ -28,7 +28,7 @@ public class FeatureTests
     }
 
     [Fact]
-    public void ReceiverSetsTitleAndTakesItBackFromPropertyBag()
+    public void ReceiverSetsTitleAndRestoresTheOriginal()
     {
         SPWeb web = new SPSite("http://localhost/sites/Tests").OpenWeb();
         var properties = new SPFeatureReceiverProperties { Feature = new SPFeature { Parent = web } };
@@ -36,9 +36,9 @@ public class FeatureTests
         Func<string> state = () => web.Title + "|" + web.Description + "|" + web.Properties["OriginalTitle"];
         web.Title = "Tests";
         receiver.FeatureActivated(properties);
-        Assert.Equal("This Site now has the custom page display|Click on the SiteActions to See how the custom page display|Display CustomPage", state());
+        Assert.Equal("This Site now has the custom page display|Click on the SiteActions to See how the custom page display|Tests", state());
         receiver.FeatureDeactivating(properties);
-        Assert.Equal("Display CustomPage|Custom Page display is  disabled|Display CustomPage", state());
+        Assert.Equal("Tests|Custom Page display is  disabled|Tests", state());
     }
 
     class Page : ClassLibrary1._Default

@@ -34,6 +34,8 @@ namespace ClassLibrary1
             SPNavigationNode node = new SPNavigationNode("Quest",@"SitePages/PageA.aspx");
             linkList.AddAsFirst(node);
             web.Update();
+            web.Dispose();
+            site.Dispose();
         }
         
 
@@ -55,6 +57,8 @@ namespace ClassLibrary1
                     break;
                 }
             }
+            web.Dispose();
+            site.Dispose();
         }
     }
 }

@@ -28,7 +28,7 @@ namespace SharePointFeature
             // single site.
             SPWeb web = (SPWeb)properties.Feature.Parent;
             web.Description = "Click on the SiteActions to See how the custom page display";
-            web.Properties["OriginalTitle"] = "Display CustomPage";
+            web.Properties["OriginalTitle"] = web.Title;
             // The property bag is saved by its own Update call, so the stored value persists apart
             // from the web.Update below.
             web.Properties.Update();
@@ -41,8 +41,6 @@ namespace SharePointFeature
         {
             SPWeb web = (SPWeb)properties.Feature.Parent;
             web.Description = "Custom Page display is  disabled";
-            // The title comes from the property-bag value saved on activation rather than the
-            // title the site had before, so deactivating never restores an earlier custom title.
             web.Title = web.Properties["OriginalTitle"];
             web.Update();
         }

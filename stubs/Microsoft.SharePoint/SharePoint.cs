@@ -1,5 +1,6 @@
 // Stand-in for SharePoint, a host program that no registry serves: only the members this project
-// calls. Sites live in memory while the process runs, so Update has nothing left to save.
+// calls. Sites live in memory while the process runs, so Update has nothing to save
+// and Dispose nothing to free.
 using System.Collections;
 using System.Collections.Generic;
 using System.Collections.Specialized;
@@ -37,6 +38,7 @@ namespace Microsoft.SharePoint
         }
 
         public SPWeb OpenWeb() { return web; }
+        public void Dispose() { }
     }
 
     public class SPWeb
@@ -46,6 +48,7 @@ namespace Microsoft.SharePoint
         public SPPropertyBag Properties { get; } = new SPPropertyBag();
         public SPNavigation Navigation { get; } = new SPNavigation();
         public void Update() { }
+        public void Dispose() { }
     }
 
     public class SPPropertyBag : StringDictionary
